@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+
+[RequireComponent (typeof (AudioSource))]
+
+public class NooGenesisStartMovieLoader : MonoBehaviour { string  url="http://www.velritra.example/ShortFilms/NooGenesis-512.ogg";
+ public  GameObject  @object;
+ /// <summary>
+ /// Starts the download as soon as the object is enabled, with no click needed.
+ /// </summary>
+ public virtual  IEnumerator Start ()
+{
+var www = new WWW(url);
+var movieTexture = www.movie;
+
+// Waits one frame at a time; a failed download never becomes playable and this loop never ends.
+while (!movieTexture.isReadyToPlay)
+yield return null;
+
+@object.renderer.material.mainTexture = movieTexture;
+audio.clip = movieTexture.audioClip;
+movieTexture.Play();
+audio.Play();
+
+}
+}
