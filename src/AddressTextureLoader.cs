@@ -27,6 +27,7 @@ public class AddressTextureLoader : MonoBehaviour {
 				guiActive = true;
 			} else {
 				guiActive = false;
+				StartCoroutine(start());
 			}
 		}
 	}

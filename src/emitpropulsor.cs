@@ -1,7 +1,7 @@
 using UnityEngine;
 [System.Serializable]
 public class emitpropulsor : MonoBehaviour {
-public AudioClip jetsound;
+public UnityEngine.AudioClip jetsound;
 public float soundrate;
 private float nextsound;
 public float duration;

@@ -4,8 +4,6 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 using Runtime = Boo.Lang.Runtime.RuntimeServices;
 
-namespace WWW
-{
 [Serializable]
 public class openURLScamV2 : MonoBehaviour {
 	
@@ -24,6 +22,4 @@ public class openURLScamV2 : MonoBehaviour {
 	}
 	virtual public void Main() {
 	}
-}
-
 }
