@@ -29,6 +29,7 @@ public abstract class Scene
 		Input.SetKey(KeyCode.Mouse0, true);
 		Engine.Frame();
 		Input.SetKey(KeyCode.Mouse0, false);
+		Engine.Frame();
 	}
 
 	protected static Collision Hit(Collider collider, Vector3 point, Vector3 normal, Vector3 relativeVelocity = default) =>

@@ -53,7 +53,8 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		internal byte[] bytes;
+		/// <summary>The bytes served, for the host.</summary>
+		public byte[] bytes { get; internal set; }
 		public bool isReadyToPlay => bytes != null && bytes.Length > 0;
 	}
 
