@@ -37,13 +37,12 @@ public class GuiTests : Scene, IDisposable
 		ClickMenuButton(1);
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.Equal("Museum", caption.guiText.text);
+		ClickMenuButton(5);
+		Assert.Equal("Quit", Application.record.Last());
 
 		ClickMenuButton(4);
 		Assert.Equal(new[] { "Zona de pruebas 1", "Zona de pruebas 2", "Zona de pruebas 3", "Zona de pruebas 4", "Cambiar Lenguaje", "Salir" }, Buttons());
 		Assert.Equal("Museo", caption.guiText.text);
-
-		ClickMenuButton(5);
-		Assert.Equal("Quit", Application.record.Last());
 	}
 
 	[Fact]

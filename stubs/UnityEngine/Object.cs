@@ -50,6 +50,8 @@ namespace UnityEngine
 				clone.gameObject = copy;
 				if (clone is MonoBehaviour behaviour)
 					behaviour.started = false;
+				if (clone is Renderer renderer)
+					renderer.material = new Material { mainTexture = renderer.material.mainTexture };
 				copy.components.Add(clone);
 				if (component == original)
 					result = clone;
@@ -74,7 +76,6 @@ namespace UnityEngine
 		}
 
 		public Renderer renderer => GetComponent<Renderer>();
-		public Rigidbody rigidbody => GetComponent<Rigidbody>();
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
