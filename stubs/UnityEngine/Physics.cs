@@ -55,8 +55,8 @@ namespace UnityEngine
 			Vector3 to = transform.position + motion, half = transform.localScale / 2;
 			float bottom = transform.position.y - half.y;
 			var flags = CollisionFlags.None;
-			foreach (Collider other in motion.y < 0 ? Physics.All() : new List<Collider>()) {
-				bool over = other != this && to.x + half.x > other.min.x && to.x - half.x < other.max.x
+			foreach (Collider other in Physics.All().Where(c => motion.y < 0 && c != this)) {
+				bool over = to.x + half.x > other.min.x && to.x - half.x < other.max.x
 					&& to.z + half.z > other.min.z && to.z - half.z < other.max.z;
 				if (over && to.y - half.y < other.max.y && bottom >= other.max.y - 1e-4f) {
 					to.y = other.max.y + half.y;
