@@ -40,7 +40,7 @@ public class AddressTextureLoader : MonoBehaviour {
 	virtual public IEnumerator start() {
 		var www = new UnityEngine.WWW(url);
 		yield return www;
-		renderer.material.mainTexture = www.texture;
+		if (www.error == null) renderer.material.mainTexture = www.texture;
 	}
 	virtual public void Main() {
 	}

@@ -16,9 +16,10 @@ public class CxFinLocalMovieLoader : MonoBehaviour { string  url="file:///Users/
 var www = new WWW(url);
 var movieTexture = www.movie;
 
-// Waits one frame at a time; if the file never becomes playable this loop never ends.
-while (!movieTexture.isReadyToPlay)
+// Waits one frame at a time, and gives up once the file can't be read.
+while (!movieTexture.isReadyToPlay && www.error == null)
 yield return null;
+if (www.error != null) yield break;
 
 @object.renderer.material.mainTexture = movieTexture;
 // The film's sound track goes into this object's AudioSource, which RequireComponent guarantees

@@ -28,7 +28,7 @@ public class He1ImageLoader : MonoBehaviour {
 		// Yielding until done means the texture is assigned once, after the whole image has
 		// arrived.
 		yield return www;
-		renderer.material.mainTexture = www.texture;
+		if (www.error == null) renderer.material.mainTexture = www.texture;
 	}
 	virtual public void Main() {
 	}

@@ -22,7 +22,7 @@ public class HubTextureLoader : MonoBehaviour {
 	virtual public IEnumerator Start() {
 		var www = new UnityEngine.WWW(url);
 		yield return www;
-		renderer.material.mainTexture = www.texture;
+		if (www.error == null) renderer.material.mainTexture = www.texture;
 	}
 	virtual public void Main() {
 	}

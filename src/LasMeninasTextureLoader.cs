@@ -20,7 +20,7 @@ public class LasMeninasTextureLoader : MonoBehaviour {
 		// Waits for the whole download before reading the texture; a url set in the Inspector
 		// overrides this default.
 		yield return www;
-		renderer.material.mainTexture = www.texture;
+		if (www.error == null) renderer.material.mainTexture = www.texture;
 	}
 	virtual public void Main() {
 	}

@@ -16,8 +16,9 @@ public class NooGenesisAltWebMovieLoader : MonoBehaviour { string  url="http://w
 var www = new WWW(url);
 var movieTexture = www.movie;
 
-while (!movieTexture.isReadyToPlay)
+while (!movieTexture.isReadyToPlay && www.error == null)
 yield return null;
+if (www.error != null) yield break;
 
 @object.renderer.material.mainTexture = movieTexture;
 audio.clip = movieTexture.audioClip;

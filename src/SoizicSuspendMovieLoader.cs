@@ -16,9 +16,10 @@ public class SoizicSuspendMovieLoader : MonoBehaviour { string  url="http://nood
 var www = new WWW(url);
 var movieTexture = www.movie;
 
-// Waits one frame at a time; a failed download never becomes playable and this loop never ends.
-while (!movieTexture.isReadyToPlay)
+// Waits one frame at a time, and gives up once the download has failed.
+while (!movieTexture.isReadyToPlay && www.error == null)
 yield return null;
+if (www.error != null) yield break;
 
 @object.renderer.material.mainTexture = movieTexture;
 audio.clip = movieTexture.audioClip;

@@ -23,6 +23,7 @@ public class Sp1VideoPlayer04 : MonoBehaviour {
 		// Polls once per frame until enough of the movie has streamed, and only then puts it on
 		// the target.
 		while (!movieTexture.isReadyToPlay) {
+			if (www.error != null) yield break;
 			yield return null;
 		}
 		@object.renderer.material.mainTexture = movieTexture;

@@ -25,7 +25,7 @@ public class VerticalTitle010TextureLoader : MonoBehaviour {
 	virtual public IEnumerator Start() {
 		var www = new UnityEngine.WWW(url);
 		yield return www;
-		renderer.material.mainTexture = www.texture;
+		if (www.error == null) renderer.material.mainTexture = www.texture;
 	}
 	virtual public void Main() {
 	}
