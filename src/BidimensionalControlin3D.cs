@@ -16,37 +16,34 @@ startangle = 90;
 moveDirection = Vector3.zero;
 }
 public virtual void Start() {
-float _y = this.startangle;
-Vector3 _local1 = this.transform.eulerAngles;
-_local1.y = _y;
-this.transform.eulerAngles = _local1;
+Vector3 angles = this.transform.eulerAngles;
+angles.y = this.startangle;
+this.transform.eulerAngles = angles;
 }
 public virtual void FixedUpdate() {
 // Input is read only when the last Move touched the ground, so direction and jump are fixed while
 // airborne.
 if (this.grounded) {
-this.moveDirection = new Vector3(Input.GetAxis("Horizontal"), (0), (0));
-if (!(Input.GetAxis("Horizontal") <= 0)) {
+this.moveDirection = new Vector3(Input.GetAxis("Horizontal"), 0, 0);
+if (Input.GetAxis("Horizontal") > 0) {
 // Inside the 85 to 95 degree window the facing snaps to 90; outside it the body keeps turning at
 // 360 degrees per second until it arrives.
-if (!(this.transform.eulerAngles.y <= 85) && !(this.transform.eulerAngles.y >= 95)) {
-float _x = 90;
-Vector3 _local2 = this.transform.eulerAngles;
-_local2.y = _x;
-this.transform.eulerAngles = _local2;
+if (this.transform.eulerAngles.y > 85 && this.transform.eulerAngles.y < 95) {
+Vector3 angles = this.transform.eulerAngles;
+angles.y = 90;
+this.transform.eulerAngles = angles;
 this.moveDirection = this.moveDirection * this.speed;
 } else {
 this.transform.RotateAround(this.transform.position, Vector3.up, -360 * Time.deltaTime);
 this.moveDirection = this.moveDirection * this.speed;
 }
 }
-if (!(Input.GetAxis("Horizontal") >= 0)) {
+if (Input.GetAxis("Horizontal") < 0) {
 // Same as above for facing left, with the window 265 to 275 around 270.
-if (!(this.transform.eulerAngles.y <= 265) && !(this.transform.eulerAngles.y >= 275)) {
-float _x0 = 270;
-Vector3 _local3 = this.transform.eulerAngles;
-_local3.y = _x0;
-this.transform.eulerAngles = _local3;
+if (this.transform.eulerAngles.y > 265 && this.transform.eulerAngles.y < 275) {
+Vector3 angles = this.transform.eulerAngles;
+angles.y = 270;
+this.transform.eulerAngles = angles;
 this.moveDirection = this.moveDirection * this.speed;
 } else {
 this.transform.RotateAround(this.transform.position, Vector3.up, 360 * Time.deltaTime);
@@ -56,17 +53,15 @@ this.moveDirection = this.moveDirection * this.speed;
 if (Input.GetButton("Jump")) {
 // Jumping snaps the facing straight to the held direction without turning first.
 this.moveDirection.y = this.jumpSpeed;
-if (!(Input.GetAxis("Horizontal") <= 0)) {
-float _x1 = 90;
-Vector3 _local4 = this.transform.eulerAngles;
-_local4.y = _x1;
-this.transform.eulerAngles = _local4;
+if (Input.GetAxis("Horizontal") > 0) {
+Vector3 angles = this.transform.eulerAngles;
+angles.y = 90;
+this.transform.eulerAngles = angles;
 } else {
-if ((!(Input.GetAxis("Horizontal") >= 0))) {
-float _x2 = 270;
-Vector3 _local5 = this.transform.eulerAngles;
-_local5.y = _x2;
-this.transform.eulerAngles = _local5;
+if (Input.GetAxis("Horizontal") < 0) {
+Vector3 angles = this.transform.eulerAngles;
+angles.y = 270;
+this.transform.eulerAngles = angles;
 }
 }
 }
@@ -74,9 +69,9 @@ this.transform.eulerAngles = _local5;
 // Gravity accumulates every step, including while grounded, so Move keeps reporting ground
 // contact.
 this.moveDirection.y = this.moveDirection.y - (this.gravity * Time.deltaTime);
-CharacterController controller = (((CharacterController)this.GetComponent(typeof(CharacterController)))) as CharacterController;
-CollisionFlags flags = (controller.Move(this.moveDirection * Time.deltaTime));
+CharacterController controller = (CharacterController)this.GetComponent(typeof(CharacterController));
+CollisionFlags flags = controller.Move(this.moveDirection * Time.deltaTime);
 // Grounded state comes from the collision flags of this step and is used on the next one.
-this.grounded = (((flags & CollisionFlags.CollidedBelow)) != 0);
+this.grounded = (flags & CollisionFlags.CollidedBelow) != 0;
 }
 }

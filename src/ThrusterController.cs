@@ -14,16 +14,14 @@ this.rigidbody.freezeRotation = true;
 // rolling clockwise.
 this.transform.Rotate(0, 0, torquecoeficient * -Input.GetAxis("Horizontal") * Time.deltaTime);
 // Only positive Vertical input gives thrust; zero or negative clears the upward force.
-if (!(Input.GetAxis("Vertical") <= 0)) {
-float _y = propulsor;
-Vector3 _local0 = this.constantForce.relativeForce;
-_local0.y = _y;
-this.constantForce.relativeForce = _local0;
+if (Input.GetAxis("Vertical") > 0) {
+Vector3 force = this.constantForce.relativeForce;
+force.y = propulsor;
+this.constantForce.relativeForce = force;
 } else {
-float _y0 = 0;
-Vector3 _local1 = this.constantForce.relativeForce;
-_local1.y = _y0;
-this.constantForce.relativeForce = _local1;
+Vector3 force = this.constantForce.relativeForce;
+force.y = 0;
+this.constantForce.relativeForce = force;
 }
 }
 }
