@@ -23,10 +23,7 @@ if (Input.GetKey(KeyCode.Mouse0))
 mouseLook = true;
 if (Input.GetKeyUp(KeyCode.Mouse0))
 mouseLook = false;
-var index = 0;
-var scripts = this.camScripts;
-for (int count = scripts.Length; index < count; index++) {
-MonoBehaviour script = scripts[index];
+foreach (MonoBehaviour script in this.camScripts) {
 // Look scripts and cursor lock are active only while the left mouse button is held.
 if (!mouseLook) {
 script.enabled = false;
@@ -51,13 +48,13 @@ this.camObjects[3].active = true;
 }
 }
 if (Input.GetKeyDown("x"))
-firstThird = !(this.firstThird);
+firstThird = !this.firstThird;
 // The middle mouse button forces third person every frame it is held, overriding the X toggle.
 if (Input.GetMouseButton(2))
 firstThird = true;
 if (this.firstThird)
 camState = 2;
-if (!(this.firstThird))
+if (!this.firstThird)
 camState = 1;
 }
 }

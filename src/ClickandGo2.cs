@@ -18,11 +18,11 @@ StartCoroutine(GoToPoint(hit.point));
 }
 public virtual void OnControllerColliderHit(ControllerColliderHit col) {
 // Contacts from mostly downward motion, like touching the floor, are ignored.
-if (!(col.moveDirection.y >= -0.3f))
+if (col.moveDirection.y < -0.3f)
 return;
 // Any other contact with forward component under one stops movement, so bumping into walls ends
 // the walk.
-if (!(col.moveDirection.z >= 1))
+if (col.moveDirection.z < 1)
 ismoving = false;
 }
 public virtual IEnumerator GoToPoint(Vector3 pos) {
@@ -33,11 +33,11 @@ Vector3 forward = this.transform.TransformDirection(Vector3.forward);
 float speedModifier = Vector3.Dot(forward, direction.normalized);
 speedModifier = Mathf.Clamp01(speedModifier);
 // Arrival is within one unit of the clicked point.
-if (!(Vector3.Distance(pos, this.transform.position) >= 1))
+if (Vector3.Distance(pos, this.transform.position) < 1)
 ismoving = false;
 else {
 direction = forward * this.playervelocity * speedModifier;
-(((CharacterController)this.GetComponent(typeof(CharacterController)))).SimpleMove(direction);
+((CharacterController)this.GetComponent(typeof(CharacterController))).SimpleMove(direction);
 }
 yield return null;
 }

@@ -16,7 +16,7 @@ public virtual void Update() {
 if (!this.ismoving) {
 // After a hit the enemy waits just over one second before moving again.
 this.attaking += Time.deltaTime;
-if (!(this.attaking <= 1)) {
+if (this.attaking > 1) {
 this.ismoving = true;
 this.attaking = 0;
 }
@@ -39,13 +39,13 @@ Vector3 forward = this.transform.TransformDirection(Vector3.forward);
 float speedModifier = Vector3.Dot(forward, direction.normalized);
 speedModifier = Mathf.Clamp01(speedModifier);
 // Within 1.5 units the enemy deals 5 damage and pauses instead of moving.
-if (!(Vector3.Distance(this.transform.position, target.transform.position) >= 1.5f)) {
+if (Vector3.Distance(this.transform.position, target.transform.position) < 1.5f) {
 this.ismoving = false;
 target.SendMessageUpwards("ApplyDamage", 5, SendMessageOptions.DontRequireReceiver);
 } else {
 direction = forward * this.enemyvelocity * speedModifier;
 if (this.GetComponent(typeof(CharacterController))) {
-(((CharacterController)this.GetComponent(typeof(CharacterController)))).SimpleMove(direction);
+((CharacterController)this.GetComponent(typeof(CharacterController))).SimpleMove(direction);
 } else {
 this.rigidbody.velocity = direction;
 Vector3 velocity = this.rigidbody.velocity;

@@ -16,7 +16,7 @@ public virtual IEnumerator Start() {
 Vector3 explosionPosition = this.transform.position;
 Collider[] colliders = Physics.OverlapSphere(explosionPosition, this.explosionRadius);
 foreach (Collider hit in colliders) {
-if (!(hit))
+if (!hit)
 continue;
 if (hit.rigidbody) {
 // The 3 lifts the push point below the body, adding upward throw.
@@ -27,7 +27,7 @@ float distance = Vector3.Distance(closestPoint, explosionPosition);
 // 50 of 100.
 float hitPoints = 1f - Mathf.Clamp01(distance / this.explosionRadius);
 hitPoints *= this.explosionDamage;
-(hit.rigidbody).SendMessageUpwards("ApplyDamage", hitPoints, SendMessageOptions.DontRequireReceiver);
+hit.rigidbody.SendMessageUpwards("ApplyDamage", hitPoints, SendMessageOptions.DontRequireReceiver);
 }
 }
 if (this.particleEmitter) {

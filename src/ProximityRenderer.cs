@@ -7,13 +7,12 @@ public GameObject declencheur;
 public GameObject ObjetBis;
 public ProximityRenderer() => proximite = 2;
 public virtual void Update() {
-// Only the horizontal distance to the trigger matters for nothing else; any distance under
-// proximite shows Objet, otherwise both objects are hidden.
+// Any distance to the trigger under proximite shows Objet, otherwise both objects are hidden.
 float distance = Vector3.Distance(this.declencheur.transform.position, this.transform.position);
-if (!(distance >= this.proximite))
+if (distance < this.proximite)
 this.Objet.renderer.enabled = true;
 else {
-if (!(distance >= this.proximite))
+if (distance < this.proximite)
 this.ObjetBis.renderer.enabled = true;
 else {
 this.Objet.renderer.enabled = false;

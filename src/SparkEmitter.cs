@@ -11,9 +11,9 @@ ContactPoint contact = collision.contacts[0];
 Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
 Vector3 pos = contact.point;
 // Sparks need relative speed above 0.1, so resting contact gives none.
-if (!(collision.relativeVelocity.magnitude <= 0.1f)) {
+if (collision.relativeVelocity.magnitude > 0.1f) {
 // Spawning is limited to one per timerate seconds, shared across all contacts.
-if (!(Time.time <= nextinstance)) {
+if (Time.time > nextinstance) {
 nextinstance = Time.time + timerate;
 Instantiate(this.Sparks, pos, rot);
 }

@@ -10,7 +10,7 @@ soundrate = 0.02f;
 duration = 1f;
 }
 public virtual void Update() {
-if (!(Input.GetAxis("Vertical") <= 0)) {
+if (Input.GetAxis("Vertical") > 0) {
 this.particleEmitter.emit = true;
 // Light pulses with period duration, e.g. with 1 second it goes from 3 to 0 and back each second.
 float phase = Time.time / duration * 2 * Mathf.PI;
@@ -18,7 +18,7 @@ float mul = Mathf.Cos(phase) * 0.5f + 0.5f;
 this.light.intensity = mul * 3;
 // Sound retriggers at most once per soundrate seconds, the 0.02 default allowing up to fifty per
 // second.
-if (!(Time.time <= nextsound)) {
+if (Time.time > nextsound) {
 if (jetsound) this.audio.PlayOneShot(jetsound);
 nextsound = Time.time + soundrate;
 }
