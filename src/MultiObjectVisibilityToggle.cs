@@ -38,9 +38,7 @@ boutonOn=false;
  /// </summary>
  public virtual void Update ()
 {
-bool ogt;
-ogt=true;
-if(boutonOn == ogt){
+if(boutonOn){
 gameobject1.renderer.enabled = true;
 gameobject2.renderer.enabled = true;
 gameobject3.renderer.enabled = true;

@@ -13,7 +13,7 @@ public class OpenScamImage40 : MonoBehaviour {
 	virtual public void OnMouseDown() {
 		// In the web players the image opens through a browser window.open call; other platforms
 		// use Application.OpenURL.
-		if ((Application.platform) == RuntimePlatform.OSXWebPlayer || (Application.platform) == RuntimePlatform.WindowsWebPlayer) {
+		if (Application.platform == RuntimePlatform.OSXWebPlayer || Application.platform == RuntimePlatform.WindowsWebPlayer) {
 			Application.ExternalEval("window.open('http://www.media-site.example/Media/SI4/si4-ib-40.JPG');");
 		} else {
 			Application.OpenURL("http://www.media-site.example/Media/SI4/si4-ib-40.JPG");

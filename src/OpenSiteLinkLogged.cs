@@ -17,7 +17,7 @@ public class OpenSiteLinkLogged : MonoBehaviour {
 		Debug.Log(Runtime.op_Addition("livre clique", siteweb));
 		// Web players open siteweb through a browser window.open call; other platforms, the editor
 		// included, use Application.OpenURL.
-		if ((Application.platform) == RuntimePlatform.OSXWebPlayer || (Application.platform) == RuntimePlatform.WindowsWebPlayer) {
+		if (Application.platform == RuntimePlatform.OSXWebPlayer || Application.platform == RuntimePlatform.WindowsWebPlayer) {
 			Application.ExternalCall("window.open", siteweb);
 		} else {
 			Debug.Log("livre en mode editeur");

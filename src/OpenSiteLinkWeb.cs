@@ -17,7 +17,7 @@ public class OpenSiteLinkWeb : MonoBehaviour {
 		Debug.Log(Runtime.op_Addition("livre clique", siteweb));
 		// Only the OSX web player goes through window.open; all other platforms, Windows web
 		// player included, use OpenURL.
-		if ((Application.platform) == RuntimePlatform.OSXWebPlayer) {
+		if (Application.platform == RuntimePlatform.OSXWebPlayer) {
 			Application.ExternalCall("window.open", siteweb);
 		} else {
 			Debug.Log("livre en mode editeur");

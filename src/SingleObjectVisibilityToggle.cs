@@ -25,8 +25,6 @@ boutonOn=false;
 }
  public virtual void Update ()
 {
-bool ogt;
-ogt=true;
-if(boutonOn == ogt) gameobject1.renderer.enabled = true; else gameobject1.renderer.enabled = false;
+if(boutonOn) gameobject1.renderer.enabled = true; else gameobject1.renderer.enabled = false;
 }
 }

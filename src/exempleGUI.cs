@@ -9,11 +9,8 @@ public class exempleGUI : MonoBehaviour {
 	
 	public int grpBoutonLargeur;
 	public int grpBoutonHauteur;
-	/// <summary>
-	/// Kept boxed as object, so OnGUI converts them to float through Runtime.UnboxSingle.
-	/// </summary>
-	private object grpBoutonPosX;
-	private object grpBoutonPosY;
+	private float grpBoutonPosX;
+	private float grpBoutonPosY;
 	private int fenetreLargeur;
 	private int fenetreHauteur;
 	private bool fenetreOuverte;
@@ -39,8 +36,7 @@ public class exempleGUI : MonoBehaviour {
 		fenetreRect = new Rect(fenetrePosX, fenetrePosY, fenetreLargeur, fenetreHauteur);
 	}
 	virtual public void OnGUI() {
-		bool b = true;
-		GUI.BeginGroup(new Rect(Runtime.UnboxSingle(grpBoutonPosX), Runtime.UnboxSingle(grpBoutonPosY), grpBoutonLargeur, grpBoutonHauteur));
+		GUI.BeginGroup(new Rect(grpBoutonPosX, grpBoutonPosY, grpBoutonLargeur, grpBoutonHauteur));
 		if (GUI.Button(new Rect(2, 0, 150, 40), "Appuyer sur C pour changer de camera")) {
 			fenetreOuverte = true;
 			Debug.Log("ouvrirFenetre");
@@ -50,7 +46,7 @@ public class exempleGUI : MonoBehaviour {
 			Debug.Log("fermerFenetre");
 		}
 		GUI.EndGroup();
-		if (fenetreOuverte == b) {
+		if (fenetreOuverte) {
 			// GUI.Window returns the rect, so it is stored back; window id 0 must differ from any
 			// other window's.
 			fenetreRect = GUI.Window(0, fenetreRect, new GUI.WindowFunction(delegate(int id) { this.fenetreFonction(); }), "Nom de la fenêtre");
