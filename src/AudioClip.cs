@@ -19,7 +19,7 @@ public class AudioClip : MonoBehaviour {
 	virtual public void Update() {
 		// Polled every frame, so the clip starts once it has streamed enough and restarts whenever
 		// playback stops.
-		if ((!audio.isPlaying) && audio.clip.isReadyToPlay) {
+		if (!audio.isPlaying && audio.clip.isReadyToPlay) {
 			audio.Play();
 		}
 	}

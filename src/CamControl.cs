@@ -8,16 +8,16 @@ public UnityEngine.MonoBehaviour[] camScripts;
 public UnityEngine.GameObject[] camObjects;
 private int camState;
 private bool mouseLook;
-private bool firstThird;
+private bool thirdPerson;
 [System.NonSerialized]
 public static bool forceFirst;
 public CamControl() {
 }
-public virtual void Start() => firstThird = true;
+public virtual void Start() => thirdPerson = true;
 public virtual void Update() {
 if (forceFirst) {
 forceFirst = false;
-firstThird = false;
+thirdPerson = false;
 }
 if (Input.GetKey(KeyCode.Mouse0))
 mouseLook = true;
@@ -48,13 +48,13 @@ this.camObjects[3].active = true;
 }
 }
 if (Input.GetKeyDown("x"))
-firstThird = !this.firstThird;
+thirdPerson = !this.thirdPerson;
 // The middle mouse button forces third person every frame it is held, overriding the X toggle.
 if (Input.GetMouseButton(2))
-firstThird = true;
-if (this.firstThird)
+thirdPerson = true;
+if (this.thirdPerson)
 camState = 2;
-if (!this.firstThird)
+if (!this.thirdPerson)
 camState = 1;
 }
 }

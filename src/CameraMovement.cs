@@ -29,7 +29,7 @@ this.transform.localPosition = this.transform.localPosition + this.transform.loc
 // cameraspeedmovement times the wheel value and counts one step.
 if (Input.GetAxis("Mouse ScrollWheel") > 0 && this.ScrollCount >= this.ScrollWheelminPush && this.ScrollCount < this.ScrollWheellimit) {
 Vector3 position = this.camera.transform.position;
-position.y = position.y + this.cameraspeedmovement * Input.GetAxis("Mouse ScrollWheel");
+position.y += this.cameraspeedmovement * Input.GetAxis("Mouse ScrollWheel");
 this.camera.transform.position = position;
 ScrollCount++;
 }
@@ -37,7 +37,7 @@ ScrollCount++;
 // ScrollWheellimit.
 if (Input.GetAxis("Mouse ScrollWheel") < 0 && this.ScrollCount > this.ScrollWheelminPush && this.ScrollCount <= this.ScrollWheellimit) {
 Vector3 position = this.camera.transform.position;
-position.y = position.y + this.cameraspeedmovement * Input.GetAxis("Mouse ScrollWheel");
+position.y += this.cameraspeedmovement * Input.GetAxis("Mouse ScrollWheel");
 this.camera.transform.position = position;
 ScrollCount--;
 }

@@ -5,7 +5,7 @@ public class EnemyChaser : MonoBehaviour {
 private bool ismoving;
 private GameObject target;
 public int enemyvelocity;
-private float attaking;
+private float attackPause;
 public EnemyChaser() => enemyvelocity = 5;
 public virtual void Start() {
 // Needs an object tagged "Player" at start; without one the enemy never chases.
@@ -15,10 +15,10 @@ this.ismoving = true;
 public virtual void Update() {
 if (!this.ismoving) {
 // After a hit the enemy waits just over one second before moving again.
-this.attaking += Time.deltaTime;
-if (this.attaking > 1) {
+this.attackPause += Time.deltaTime;
+if (this.attackPause > 1) {
 this.ismoving = true;
-this.attaking = 0;
+this.attackPause = 0;
 }
 } else {
 if (target) {

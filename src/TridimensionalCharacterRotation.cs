@@ -13,7 +13,7 @@ ActualPosition = this.transform.position;
 ActualPosition.y = 0;
 // Standing still leaves the rotation alone, and LookRotation is never called with a zero vector.
 if (this.LastPosition != this.ActualPosition) {
-Quaternion Rotation = Quaternion.LookRotation((ActualPosition - LastPosition), this.transform.TransformDirection(Vector3.up));
+Quaternion Rotation = Quaternion.LookRotation(ActualPosition - LastPosition, this.transform.TransformDirection(Vector3.up));
 this.transform.rotation = Quaternion.Lerp(this.transform.rotation, Rotation, 10 * Time.deltaTime);
 }
 LastPosition = this.transform.position;
