@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 12 to 15: menus, the title screen, a GUI window and the test file.
+// Menus, the title screen, a GUI window and the test file.
 public class GuiTests : Scene, IDisposable
 {
 	readonly string home = Directory.GetCurrentDirectory();

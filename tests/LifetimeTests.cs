@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 29 to 31: objects replaced, removed, shown and hidden.
+// Objects replaced, removed, shown and hidden.
 public class LifetimeTests : Scene
 {
 	[Fact]

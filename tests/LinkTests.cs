@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 6: pages, files and levels opened from clicks and triggers.
+// Pages, files and levels opened from clicks and triggers.
 public class LinkTests : Scene
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 to 11: films, images and sound read through WWW, served from this machine.
+// Films, images and sound read through WWW, served from this machine.
 public class MediaTests : Scene
 {
 	static readonly byte[] film = { 0x4f, 0x67, 0x67, 0x53, 1, 2, 3 };

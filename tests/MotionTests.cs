@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16 to 28: cameras, characters and effects, with numbers worked out by hand.
+// Cameras, characters and effects, with numbers worked out by hand.
 public class MotionTests : Scene
 {
 	static Collider Floor()
